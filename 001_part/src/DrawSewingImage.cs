@@ -2,6 +2,8 @@ using System;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
+namespace JUKI.DrawSewingImage;
+
 public class DrawSewingImage : IDisposable
 {
     unsafe private DrawSewingImageLib* DrawSewingImage_;
@@ -58,6 +60,12 @@ public class DrawSewingImage : IDisposable
     {
         // Colours are cast to short, so values outside -32768..32767 wrap: 70000 becomes 4464.
         Module1.cw(DrawSewingImage_, (short)backGround, (short)sewingLine, (short)karaLine, (short)startMark, (short)endMark);
+    }
+
+
+    unsafe public int ChangeM3toVDT(string m3File, byte activeTension, byte middleValue, byte intermediatePresser, string vdtFile)
+    {
+        return Module1.ChangeM3toVDT(DrawSewingImage_, m3File, activeTension, middleValue, intermediatePresser, vdtFile);
     }
 
 
