@@ -20,6 +20,12 @@ public class FormJobTests
         return (T)form.Controls.Find(name, true).Single();
     }
 
+    // Raises a drag event as the window system would, through the control's protected handler.
+    private static void Raise(Control control, String handler, DragEventArgs e)
+    {
+        typeof(Control).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { e });
+    }
+
     [Fact]
     public void ConvertWritesVdtFilesAndMarksBrokenM3AsNg()
     {
@@ -66,14 +72,14 @@ public class FormJobTests
             ListBox list = Find<ListBox>(form, "InputFileList");
             DataObject data = new DataObject(DataFormats.FileDrop, new[] { folder });
             DragEventArgs drag = new DragEventArgs(data, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.None);
-            typeof(Control).GetMethod("OnDragEnter", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { drag });
+            Raise(list, "OnDragEnter", drag);
             Assert.Equal(DragDropEffects.Copy, drag.Effect);
 
             DragEventArgs fileDrag = new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { folder, Path.Combine(folder, "a.M3") }), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.None);
-            typeof(Control).GetMethod("OnDragEnter", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { fileDrag });
+            Raise(list, "OnDragEnter", fileDrag);
             Assert.Equal(DragDropEffects.None, fileDrag.Effect);
 
-            typeof(Control).GetMethod("OnDragDrop", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { drag });
+            Raise(list, "OnDragDrop", drag);
             Assert.Equal(new[] { Path.Combine(folder, "a.M3"), Path.Combine(folder, "b.M3") },
                 list.Items.Cast<object>().Select(item => item.ToString()).OrderBy(path => path).ToArray());
         }
