@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using M3toVdtConverter_01;
 using Xunit;
@@ -18,5 +19,22 @@ public class FileUtillityTests
         Assert.True(FileUtillity.CheckM3Exist(new[] { "a.txt", "b.m3" }));
         Assert.True(FileUtillity.CheckM3Exist(new[] { "first.M3" }));
         Assert.False(FileUtillity.CheckM3Exist(new[] { "program.exe", "a.txt" }));
+    }
+
+    [Fact]
+    public void StartWithMissingPathOpensTheWindow()
+    {
+        String missing = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+        ProcessStartInfo info = new ProcessStartInfo("mono", "\"" + typeof(Form1).Assembly.Location + "\" \"" + missing + "\"") { UseShellExecute = false };
+        using (Process start = Process.Start(info))
+        {
+            // A start that fails ends at once; an open window runs until it is killed.
+            bool exited = start.WaitForExit(5000);
+            if (!exited)
+            {
+                start.Kill();
+            }
+            Assert.False(exited);
+        }
     }
 }

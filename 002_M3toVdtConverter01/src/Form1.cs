@@ -22,7 +22,8 @@ namespace M3toVdtConverter_01
                 if (!FileUtillity.CheckFileExist(cmds))
                 {
                     // Only the first argument is searched as a folder, and only its top level.
-                    String[] strInputFileNames = Directory.GetFiles(@cmds[1], "*.M3", SearchOption.TopDirectoryOnly);
+                    // A path that does not exist lists nothing.
+                    String[] strInputFileNames = Directory.Exists(@cmds[1]) ? Directory.GetFiles(@cmds[1], "*.M3", SearchOption.TopDirectoryOnly) : new String[0];
                     if (FileUtillity.CheckM3Exist(strInputFileNames))
                     {
                         this.InputFileList.Items.AddRange(strInputFileNames);
@@ -95,6 +96,7 @@ namespace M3toVdtConverter_01
                                            (byte)0,
                                            (byte)this.IntermediatePresserRefValue.Value,
                                            strOutputFile);
+            cls.Dispose();
             return retVal;
         }
         public bool IsNumeric(String stTarget)
@@ -140,6 +142,7 @@ namespace M3toVdtConverter_01
                  if (strLine.StartsWith("NG  ") || strLine.Contains("------Error------"))
                 {
 
+                    sb.Dispose();
                     sb = new SolidBrush(Color.Red);
 
                 }
