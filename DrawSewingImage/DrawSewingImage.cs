@@ -1,6 +1,4 @@
 using System;
-using System.Runtime.InteropServices;
-using System.Windows.Forms;
 
 namespace JUKI.DrawSewingImage;
 
@@ -69,9 +67,9 @@ public class DrawSewingImage : IDisposable
     }
 
 
-    unsafe virtual protected void Dispose([MarshalAs(UnmanagedType.U1)] bool t)
+    unsafe virtual protected void Dispose(bool disposing)
     {
-        if (t)
+        if (disposing)
         {
             Module1.delete(DrawSewingImage_);
         }
