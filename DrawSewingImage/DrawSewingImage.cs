@@ -16,7 +16,7 @@ public class DrawSewingImage : IDisposable
         try
         {
             // A null allocation leaves the handle null.
-            DrawSewingImage_ = lib != null ? Module1.cm(lib) : null;
+            DrawSewingImage_ = lib != null ? Module1.Construct(lib) : null;
         }
         catch
         {
@@ -33,7 +33,7 @@ public class DrawSewingImage : IDisposable
         DrawSewingImageLib* lib = (DrawSewingImageLib*)Module1.@new(80);
         try
         {
-            DrawSewingImage_ = lib != null ? Module1.cm(lib) : null;
+            DrawSewingImage_ = lib != null ? Module1.Construct(lib) : null;
         }
         catch
         {
@@ -57,7 +57,7 @@ public class DrawSewingImage : IDisposable
     unsafe public void SetImageColor(int backGround, int sewingLine, int karaLine, int startMark, int endMark)
     {
         // Colours are cast to short, so values outside -32768..32767 wrap: 70000 becomes 4464.
-        Module1.cw(DrawSewingImage_, (short)backGround, (short)sewingLine, (short)karaLine, (short)startMark, (short)endMark);
+        Module1.SetImageColor(DrawSewingImage_, (short)backGround, (short)sewingLine, (short)karaLine, (short)startMark, (short)endMark);
     }
 
 

@@ -22,13 +22,13 @@ public static class Module1
         return (void*)Marshal.AllocHGlobal(size);
     }
 
-    unsafe public static DrawSewingImageLib* cm(DrawSewingImageLib* lib)
+    unsafe public static DrawSewingImageLib* Construct(DrawSewingImageLib* lib)
     {
         *lib = new DrawSewingImageLib();
         return lib;
     }
 
-    unsafe public static void cw(DrawSewingImageLib* lib, short backGround, short sewingLine, short karaLine, short startMark, short endMark)
+    unsafe public static void SetImageColor(DrawSewingImageLib* lib, short backGround, short sewingLine, short karaLine, short startMark, short endMark)
     {
         lib->backGround = backGround;
         lib->sewingLine = sewingLine;
