@@ -93,7 +93,7 @@ namespace M3toVdtConverter_01
             // result of 0 is shown as OK, and anything other than 0 or 1 as NG.
             int retVal = cls.ChangeM3toVDT(strInputFileName,
                                            (byte)this.ActiveTensionRefValue.Value,
-                                           (byte)0,
+                                           0,
                                            (byte)this.IntermediatePresserRefValue.Value,
                                            strOutputFile);
             cls.Dispose();
